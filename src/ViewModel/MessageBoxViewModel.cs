@@ -36,6 +36,7 @@ namespace Valdavia.WPF.Controls.ViewModel
 		{
 			Title = messageBoxTitle;
 			MessageLine1 = messageBoxMessage;
+			VisibilityMessageLine1 = Visibility.Visible;
 			// No buttons argument is given, so SetButtonVisibility is not called. All button
 			// groups stay Visible and every command can execute.
 			SetImageSource(messageBoxImage);
@@ -789,7 +790,6 @@ namespace Valdavia.WPF.Controls.ViewModel
 			// Pack URIs must be absolute; parsing them as relative would fail.
 			Uri WindowsIconUri = new Uri(UriString, UriKind.Absolute); // Pfad des Icon-Files
 			this.MessageImageUri = WindowsIconUri;
-			this.MessageImageUri = new Uri("pack://application:,,,/Valdavia.ADW.HeatCalc;component/Resources/Icons/Info.png");
 			// The PNG must be compiled into this assembly as a Resource under Resources/Icons for
 			// the pack URI to resolve.
 			this.MessageImageSource = new System.Windows.Media.Imaging.BitmapImage(WindowsIconUri);
