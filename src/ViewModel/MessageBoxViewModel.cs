@@ -67,11 +67,12 @@ namespace Valdavia.WPF.Controls.ViewModel
 
 		public MessageBoxViewModel(string messageBoxTitle, string[] messageBoxMessage, EMessageBoxImage messageBoxImage, EMessageBoxButtons messageBoxButtons)
 		{
-			// The array must have at least ten elements, because index 9 is read unconditionally;
-			// a shorter array throws IndexOutOfRangeException and a null array throws
-			// NullReferenceException. A null entry leaves its line Collapsed, while an empty
-			// string still shows as a blank line. Elements past the tenth are ignored.
+			// A shorter array is padded to ten elements with null, so its missing lines stay
+			// Collapsed; a null array throws NullReferenceException. A null entry leaves its line
+			// Collapsed, while an empty string still shows as a blank line. Elements past the
+			// tenth are ignored.
 			Title = messageBoxTitle;
+			Array.Resize(ref messageBoxMessage, Math.Max(messageBoxMessage.Length, 10));
 
 			//-----------------------------------------------
 			// Jeden Parameter vom Typ string[] verwendet. Array-Werte sind durchnummeriert: 1, 2, 3, ...
