@@ -761,7 +761,6 @@ namespace Valdavia.WPF.Controls.ViewModel
 		//-----------------------------------------------
 		private void SetImageSource(EMessageBoxImage image)
 		{
-			Assembly executingAssembly = Assembly.GetExecutingAssembly(); // To get the right Assembly of the component assembly
 			// GetExecutingAssembly returns the assembly holding this class, not the host
 			// application's. So the icons resolve inside this component whichever application
 			// loads it.
@@ -794,7 +793,6 @@ namespace Valdavia.WPF.Controls.ViewModel
 			// The PNG must be compiled into this assembly as a Resource under Resources/Icons for
 			// the pack URI to resolve.
 			this.MessageImageSource = new System.Windows.Media.Imaging.BitmapImage(WindowsIconUri);
-			return;
 		}
 		//-----------------------------------------------------------
 		private System.Windows.Media.Imaging.BitmapImage BitmapToImageSource(System.Drawing.Image bitmap, System.Drawing.Imaging.ImageFormat imgFormat)
