@@ -1081,7 +1081,7 @@ namespace Valdavia.WPF.Controls.ViewModel
 				if (_contentButtonCancel == null)
 				{
 					ResourceManager ResourceManager = new System.Resources.ResourceManager("Valdavia.WPF.Controls.ControlsStrings", Assembly.GetExecutingAssembly());
-					_contentButtonCancel = ResourceManager.GetString("TextButtonCancel"); ;
+					_contentButtonCancel = ResourceManager.GetString("TextButtonCancel");
 					ResourceManager.ReleaseAllResources();
 				}
 				return _contentButtonCancel;
