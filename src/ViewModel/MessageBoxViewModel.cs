@@ -1063,9 +1063,9 @@ namespace Valdavia.WPF.Controls.ViewModel
 				// Same lazy, culture-at-first-read pattern as ContentButtonYes.
 				if (_contentButtonNo == null)
 				{
-					ResourceManager ResourceManager = new System.Resources.ResourceManager("Valdavia.WPF.Controls.ControlsStrings", Assembly.GetExecutingAssembly());
-					_contentButtonNo = ResourceManager.GetString("TextButtonNo");
-					ResourceManager.ReleaseAllResources();
+					ResourceManager resourceManager = new System.Resources.ResourceManager("Valdavia.WPF.Controls.ControlsStrings", Assembly.GetExecutingAssembly());
+					_contentButtonNo = resourceManager.GetString("TextButtonNo");
+					resourceManager.ReleaseAllResources();
 				}
 				return _contentButtonNo;
 
@@ -1080,9 +1080,9 @@ namespace Valdavia.WPF.Controls.ViewModel
 				// Same lazy, culture-at-first-read pattern as ContentButtonYes.
 				if (_contentButtonCancel == null)
 				{
-					ResourceManager ResourceManager = new System.Resources.ResourceManager("Valdavia.WPF.Controls.ControlsStrings", Assembly.GetExecutingAssembly());
-					_contentButtonCancel = ResourceManager.GetString("TextButtonCancel");
-					ResourceManager.ReleaseAllResources();
+					ResourceManager resourceManager = new System.Resources.ResourceManager("Valdavia.WPF.Controls.ControlsStrings", Assembly.GetExecutingAssembly());
+					_contentButtonCancel = resourceManager.GetString("TextButtonCancel");
+					resourceManager.ReleaseAllResources();
 				}
 				return _contentButtonCancel;
 
@@ -1097,9 +1097,9 @@ namespace Valdavia.WPF.Controls.ViewModel
 				// Same lazy, culture-at-first-read pattern as ContentButtonYes.
 				if (_contentButtonOK == null)
 				{
-					System.Resources.ResourceManager ResourceManager = new System.Resources.ResourceManager("Valdavia.WPF.Controls.ControlsStrings", Assembly.GetExecutingAssembly());
-					_contentButtonOK = ResourceManager.GetString("TextButtonOK");
-					ResourceManager.ReleaseAllResources();
+					System.Resources.ResourceManager resourceManager = new System.Resources.ResourceManager("Valdavia.WPF.Controls.ControlsStrings", Assembly.GetExecutingAssembly());
+					_contentButtonOK = resourceManager.GetString("TextButtonOK");
+					resourceManager.ReleaseAllResources();
 				}
 				return _contentButtonOK;
 
@@ -1114,9 +1114,9 @@ namespace Valdavia.WPF.Controls.ViewModel
 				// Same lazy, culture-at-first-read pattern as ContentButtonYes.
 				if (_contentButtonClose == null)
 				{
-					ResourceManager ResourceManager = new System.Resources.ResourceManager("Valdavia.WPF.Controls.ControlsStrings", Assembly.GetExecutingAssembly());
-					_contentButtonClose = ResourceManager.GetString("TextButtonClose");
-					ResourceManager.ReleaseAllResources();
+					ResourceManager resourceManager = new System.Resources.ResourceManager("Valdavia.WPF.Controls.ControlsStrings", Assembly.GetExecutingAssembly());
+					_contentButtonClose = resourceManager.GetString("TextButtonClose");
+					resourceManager.ReleaseAllResources();
 				}
 				return _contentButtonClose;
 
